@@ -1719,12 +1719,18 @@ namespace AscendedArsenal
         }
 
         /// <summary>
+        /// Held for as long as the plugin lives: a watcher that nothing holds may be collected,
+        /// and its events stop with it.
+        /// </summary>
+        private FileSystemWatcher _watcher = null!;
+
+        /// <summary>
         /// Reloads the config whenever the cfg file changes on disk while the game is running.
         /// </summary>
         private void SetupWatcher()
         {
             // The filter is the bare file name, so only files with exactly that name raise events.
-            FileSystemWatcher watcher = new FileSystemWatcher(Paths.ConfigPath, ConfigFileName);
+            FileSystemWatcher watcher = _watcher = new FileSystemWatcher(Paths.ConfigPath, ConfigFileName);
             // Changed covers saves made in place. Created and Renamed cover editors that write a
             // temporary file and swap it in, which would otherwise go unnoticed.
             watcher.Changed += ReadConfigValues;
