@@ -190,13 +190,27 @@ namespace BepInEx.Configuration
         public ConfigFile(string configPath)
         {
             _configFilePath = configPath;
-            if (File.Exists(configPath)) Reload();
+            // A file that does not parse leaves every entry at its default, as BepInEx does.
+            try
+            {
+                if (File.Exists(configPath)) Reload();
+            }
+            catch (FormatException)
+            {
+            }
         }
 
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, ConfigDescription? configDescription = null)
         {
             ConfigEntry<T> entry = new(section, key, defaultValue, configDescription ?? new(""));
-            if (_orphanedEntries.Remove((section, key), out string? stored)) entry.BoxedValue = entry.Deserialize(stored);
+            // A stored text that is no value of T leaves the default, as BepInEx does.
+            try
+            {
+                if (_orphanedEntries.Remove((section, key), out string? stored)) entry.BoxedValue = entry.Deserialize(stored);
+            }
+            catch (SystemException)
+            {
+            }
             _entries[(section, key)] = entry;
             Save();
             return entry;

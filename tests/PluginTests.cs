@@ -17,7 +17,7 @@ namespace AscendedArsenal.Tests
 {
     /// <summary>
     /// Starts the plugin and the game once, as the example does, in a temporary game folder with
-    /// German selected and a user's language file that names one item.
+    /// German selected, a user's language file that names one item and a cfg with a bad value.
     /// </summary>
     public sealed class StartedGame
     {
@@ -32,6 +32,9 @@ namespace AscendedArsenal.Tests
             string plugins = Directory.CreateDirectory(Path.Combine(Paths.BepInExRootPath, "plugins")).FullName;
             File.WriteAllText(Path.Combine(plugins, "AscendedArsenal.German.yml"), "item_DraronoSword: Avrinn, die erste Klinge\n");
             Localization.instance.SetLanguage("German");
+            // A cfg left from an earlier game, holding a value that is no Toggle.
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Paths.ConfigPath).FullName, "drarono.AscendedArsenal.cfg"),
+                "[1 - General]\nLock Configuration = Yes\n");
             StartError = Record.Exception(() =>
             {
                 Plugin = new GameObject("BepInEx_Manager").AddComponent<AscendedArsenalPlugin>();
@@ -74,7 +77,7 @@ namespace AscendedArsenal.Tests
         }
 
         [Fact]
-        public void Cfg_AfterAwake_HoldsTheSyncedLockEntry()
+        public void Cfg_AfterAwake_HoldsTheSyncedLockEntry_AtItsDefaultInPlaceOfABadValue()
         {
             Assert.Contains("[1 - General]", _game.CfgAfterAwake);
             Assert.Contains("Lock Configuration = On", _game.CfgAfterAwake);
