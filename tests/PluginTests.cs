@@ -33,8 +33,8 @@ namespace AscendedArsenal.Tests
             File.WriteAllText(Path.Combine(plugins, "AscendedArsenal.German.yml"), "item_DraronoSword: Avrinn, die erste Klinge\n");
             Localization.instance.SetLanguage("German");
             // A cfg left from an earlier game, holding a value that is no Toggle.
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Paths.ConfigPath).FullName, "drarono.AscendedArsenal.cfg"),
-                "[1 - General]\nLock Configuration = Yes\n");
+            Directory.CreateDirectory(Paths.ConfigPath);
+            File.WriteAllText(CfgPath, "[1 - General]\nLock Configuration = Yes\n");
             StartError = Record.Exception(() =>
             {
                 Plugin = new GameObject("BepInEx_Manager").AddComponent<AscendedArsenalPlugin>();
