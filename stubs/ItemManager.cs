@@ -144,7 +144,7 @@ namespace ItemManager
     }
 
     /// <summary>
-    /// Kept as given: only a trader other than None would stock the item.
+    /// Only a trader other than None would stock the item.
     /// </summary>
     public class Trade
     {
